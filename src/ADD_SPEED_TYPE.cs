@@ -1,0 +1,635 @@
+public enum ADD_SPEED_TYPE
+{
+	/// <summary>
+	/// Sources of a speed boost: picking up an item or hitting an enemy.
+	/// </summary>
+	ADD_SPEED_ITEM,
+	ADD_SPEED_ATTACK_ENEMY,
+}
+
+public enum ADVANCED_MATERIAL_TYPE
+{
+	/// <summary>
+	/// Starts at 73, so these values never overlap BASE_MATERIAL_TYPE (70 to 72) or DECORATE_TYPE
+	/// (80 and up). Code that uses one integer id across categories relies on that gap.
+	/// </summary>
+	HANTAN_WATER = 73,
+	BRIGHT_STONE,
+	PHOENIX_TAIL,
+	/// <summary>
+	/// NONE comes after PHOENIX_TAIL and equals 76. Members inserted before it shift NONE's value.
+	/// </summary>
+	NONE
+}
+
+public enum AI_TYPE
+{
+	WEAK_BOSS,
+	STRONG_BOSS,
+	ROBOT
+}
+
+public enum ATTACK_TYPE
+{
+	ATTACK_TYPE_NONE = 0,
+	ATTACK_TYPE_DRAGON ,
+	ATTACK_TYPE_SINGLEEYE,
+	ATTACK_TYPE_THORN,
+	ATTACK_TYPE_FLYTHORN,
+	ATTACK_TYPE_BAT,
+	ATTACK_TYPE_BONE_BLUE,
+	ATTACK_TYPE_BONE_YELLOW,
+	ATTACK_TYPE_FIRE
+}
+public enum BASE_MATERIAL_TYPE
+{
+	/// <summary>
+	/// Values 70 and 71 sit in their own id range. NONE is 72, one below HANTAN_WATER at 73, so
+	/// this enum has no room to grow without colliding.
+	/// </summary>
+	ROUGH_CLOTH = 70,
+	ORDINARY_ORE,
+	NONE
+}
+
+public enum BATTLE_RESULT_TYPE
+{
+	BATTLE_NONE = 0,
+	BATTLE_WIN ,
+	BATTLE_LOSE 
+}
+
+public enum BATTLE_TYPE
+{
+	BATTLE_NONE,
+	BATTLE_SELF,
+	BATTLE_AI,
+	BATTLE_MATCH,
+}
+
+public enum BOARD_TYPE
+{
+	NONE,
+	ANNOUNCEMENT,
+	ACTIVITY
+}
+
+public enum BOSS_TYPE
+{
+	/// <summary>
+	/// Boss numbers are one above their values, e.g. BOSS_1 is 0 and BOSS_12 is 11.
+	/// </summary>
+	BOSS_1 = 0,
+	BOSS_2 = 1,
+	BOSS_3 = 2,
+	BOSS_4 = 3,
+	BOSS_5 = 4,
+	BOSS_6 = 5,
+	BOSS_7 = 6,
+	BOSS_8 = 7,
+	BOSS_9 = 8,
+	BOSS_10 = 9,
+	BOSS_11 = 10,
+	BOSS_12 = 11,
+	/// <summary>
+	/// BOSS_NONE is 12, one past the last boss. The explicit 0 to 11 values suit use as array
+	/// indices.
+	/// </summary>
+	BOSS_NONE = 12,
+}
+
+public enum BUILD_NEED_NOTIFY
+{
+	NONE,
+	COIN,
+	JADE,
+	/// <summary>
+	/// Order matches the material part of COLLECTION_TYPE and BUILD_NEED_NOTIFY. Code mapping
+	/// between these enums by position needs them to stay in step.
+	/// </summary>
+	ROUGH_CLOTH,
+	ORDINARY_ORE,
+	HANTAN_WATER,
+	BRIGHT_STONE,
+	PHOENIX_TAIL
+}
+
+public enum BUILD_TYPE
+{
+	NONE,
+	TEMPER,
+	RECAST
+}
+
+///锁死笼子的state
+public enum CAGE_STATE_TYPE
+{
+	CAGE_STATE_TYPE_NONE = 0,
+	CAGE_STATE_TYPE_APPEAR,
+	CAGE_STATE_TYPE_DISAPPEAR,
+	CAGE_STATE_TYPE_BROKEN,
+	CAGE_STATE_TYPE_HUNG_UP,
+	CAGE_STATE_TYPE_BRING_UP,
+	CAGE_STATE_TYPE_CAN_ATTACKED
+}
+
+public enum CHAT_TRIGGER_TYPE
+{
+	NONE,
+	TRIGGER_START_GAME_TUTORIAL,
+	ENTER_MAIN_MENT_PANEL,
+	SAVE_PRINCESS_GET_GIFT,
+	CLICK_SELECT_EQUIP_TUTORIAL,
+	CLICK_SELECT_EQUIP_TO_TEMPER_TUTORIAL,
+	CLICK_EQUIP_TUTORIAL,
+	CLICK_TEMPER_TUTORIAL,
+	COST_MONEY_GET_GIFT,
+	EXPLAIN_WEAPON_NAME,
+	EXPLAIN_WEAPON_VALUE,
+	EXPLAIN_WEAPON_RECAST_BUTTON,
+	EXPLAIN_WEAON_TEMPER,
+	EXPLAIN_WEAPON_TEMPER_BUTTON,
+	EXPLAIN_TEMPER_VALUE,
+	EXPLAIN_WEAPON_SUCCESS_RATE,
+	EXPLAIN_WEAPON_ADD_JADE,
+	TRIGGER_TUTORIAL_TEMPER_OVER,
+	TRIGGER_START_BATTLE_BAME_TUTORIAL,
+	ENTER_BATTLE_PANEL,
+	BATTLE_GET_GIFT
+}
+
+public enum CIRCLE_TYPE
+{
+	NONE,
+	RENAME,
+	OK,
+	SINGLE_BUTTON,
+	GROOVESHOT,
+	COLLECTION_BUTTON,
+	SELECTION_EQUIP,
+	EQUIP_BUTTON,
+	GO_TO_TEMPER_BUTTON,
+	TEMPER_UP,
+	TEMPER_BOTTOM,
+	BATTLE_BUTTON,
+}
+
+public enum COLLECTION_TYPE
+{
+	NONE,
+	WEAPON,
+	DECORATE,
+	JADE,
+	ROUGH_CLOTH,
+	ORDINARY_ORE,
+	HANTAN_WATER,
+	BRIGHT_STONE,
+	PHOENIX_TAIL
+}
+
+public enum DECORATE_TYPE
+{
+	/// <summary>
+	/// Here NONE comes first and equals 80, so real decorations run 81 to 87. This is the reverse
+	/// of the material enums, where NONE comes last.
+	/// </summary>
+	NONE = 80,
+	CLOTH_TIGER,
+	OIL_LAMPS,
+	CENSER,
+	ORANGES,
+	MOCKING_DOLL,
+	JADE_CABBAGE,
+	VASE,
+}
+public enum DIALOGUE_ANIM_TYPE
+{
+	ANIM_NONE,
+	ANIM_BOTTOM_TO,
+	ANIM_TO_BOTTOM,
+	ANIM_TO_UP
+}
+
+public enum DIALOG_BOX_TYPE
+{
+	DIALOG_BOX_NONE = 0,
+	DIALOG_BOX_BUY_MAX_FATIGUE_VALUE,
+	DIALOG_BOX_BUY_EXIT_GAME,
+	DIALOG_BOX_BUY_ITEM,
+	DIALOG_BOX_NEED_MATERIAL_NOTIFY,
+	CHECK_INTERNET
+}
+
+public enum DIALOG_CHAT_TYPE
+{
+	MAIN_MENU_FIRST_GAME,
+	SAVE_PRINCESS_GET_GIFT,
+	COLLECTION_EQUIP,
+	COST_MONEY_GET_GIFT,
+	COLLECTION_TEMPER,
+	TEMPER_CASTER,
+	BATTLE_FIRST_GAME,
+	BATTLE_WIN,
+	BATTLE_LOSE,
+}
+
+public enum DIE_TYPE
+{
+	NONE,
+	ENEMY_ATTACK_DIE,
+	MAGMA_DIE
+}
+
+public enum DIRECTION_TYPE
+{
+	DIRECTION_TYPE_NONE = 0,
+	DIRECTION_TYPE_UP,
+	DIRECTION_TYPE_DOWN,
+	DIRECTION_TYPE_LEFT_UP,
+	DIRECTION_TYPE_RIGHT_UP,
+	DIRECTION_TYPE_LEFT_DOWN,
+	DIRECTION_TYPE_RIGHT_DOWN,
+	DIRECTION_TYPE_LEFT,
+	DIRECTION_TYPE_RIGHT,
+	DIRECTION_TYPE_CUSTOM,
+}
+
+public enum EFFECT_TYPE
+{
+	EFFECT_TYPE_NONE = 0,
+	EFFECT_TYPE_BOMB = 1,
+	EFFECT_TYPE_BOMBBAT = 2,
+	EFFECT_TYPE_HEALTH_DISPLAY = 3,
+	EFFECT_TYPE_ENEMY_APPEAR = 4,
+	EFFECT_TYPE_ENEMY_DISAPPEAR = 5,
+	EFFECT_TYPE_SCISSORS = 6,
+	/// <summary>
+	/// Values after 6 are implicit (ICE is 7, INVINCIBLE 8). Inserting a member before them
+	/// renumbers them.
+	/// </summary>
+	EFFECT_TYPE_ICE,
+	EFFECT_TYPE_INVINCIBLE,
+}
+
+public enum ENEMY_ATTACK_BEHAVIOR
+{
+	ATTACK_BEHAVIOR_NONE = 0,
+	ATTACK_BEHAVIOR_EASY_SHOT ,
+	ATTACK_BEHAVIOR_SWAP_SHOT ,
+}
+
+public enum ENEMY_ELEMENT_STATE_TYPE
+{
+	IDLE = 0,
+	PREATTACK = 1,
+	BEATTACKD = 2,
+	ATTACK = 3,
+	DIE = 4,
+	DISAPPEAR = 5,
+}
+public enum ENEMY_NORMAL_TYPE
+{
+	ENEMY_NORMAL_TYPE_NONE = 0,
+	ENEMY_NORMAL_TYPE_NOATTACK = 1,
+	ENEMY_NORMAL_TYPE_THORN = 2,
+	ENEMY_NORMAL_TYPE_SINGLEEYE = 3,
+	ENEMY_NORMAL_TYPE_FLYTHORN = 4,
+	ENEMY_NORMAL_TYPE_DRAGON = 5,
+	ENEMY_NORMAL_TYPE_BAT = 6,
+	ENEMY_NORMAL_TYPE_BONE = 7,
+	ENEMY_NORMAL_TYPE_FIRE = 8
+}
+
+public enum ENEMY_NUMBER_PROBABILITY_TYPE
+{
+	/// <summary>
+	/// Values are positional from 0. Reordering them changes what stored or serialised values mean.
+	/// </summary>
+	PROBABILITY_0,
+	PROBABILITY_1_CR_ER,
+	PROBABILITY_CR_ER,
+	PROBABILITY_1,
+}
+
+public enum ENEMY_NUMBER_TYPE
+{
+	/// <summary>
+	/// NUMBER_1 is 0, so the value is one less than the count it names.
+	/// </summary>
+	NUMBER_1,
+	NUMBER_2,
+	NUMBER_3,
+}
+
+public enum ENEMY_STATE_TYPE
+{
+	/// <summary>
+	/// Numbering differs from ENEMY_ELEMENT_STATE_TYPE, so IDLE is 5 here but 0 there. Never cast
+	/// one enum to the other.
+	/// </summary>
+	ENEMY_STATE_NONE = 0,
+	ENEMY_STATE_ATTACK = 1,
+	ENEMY_STATE_BEATTACKED =2,
+	ENEMY_STATE_DISAPPEAR = 3,
+	ENEMY_STATE_DIE = 4 ,
+	ENEMY_STATE_IDLE = 5,
+	ENEMY_STATE_APPEAR = 6,
+	ENEMY_STATE_PREATTACK = 7,
+}
+
+public enum ENEMY_STATIC_DATA_TYPE
+{
+	/// <summary>
+	/// Starts at 1, so zero never matches a field. Each MIN/MAX pair for heights 0 to 2 uses
+	/// consecutive values.
+	/// </summary>
+	ENEMY_DATA_MIN_HEIGHT_0 = 1,
+	ENEMY_DATA_MAX_HEIGHT_0 = 2,
+	ENEMY_DATA_MIN_HEIGHT_1 = 3,
+	ENEMY_DATA_MAX_HEIGHT_1 = 4,
+	ENEMY_DATA_MIN_HEIGHT_2 = 5,
+	ENEMY_DATA_MAX_HEIGHT_2 = 6,
+	ENEMY_DATA_MIN_NUMBER = 7,
+	ENEMY_DATA_MAX_NUMBER = 8,
+	ENEMY_DATA_MIN_INTERVAL = 9,
+	ENEMY_DATA_MAX_INTERVAL = 10,
+	ENEMY_DATA_HEALTH = 11,
+}
+
+public enum ENEMY_TEAM_MOVE_BEHAVIOR
+{
+	MOVE_BEHAVIOR_NONE = 0 ,
+	MOVE_BEHAVIOR_CIRCLE ,
+	MOVE_BEHAVIOR_CROSS ,
+	MOVE_BEHAVIOR_FLOATING ,
+	MOVE_BEHAVIOR_DEFENCE 
+}
+
+public enum ENEMY_TEAM_TYPE
+{
+	ENEMY_TYPE_NORMAL = 0,
+	ENEMY_TYPE_BOSS = 1,
+}
+
+public enum ENEMY_TYPE
+{
+	ENEMY_TYPE_NONE  = 0,
+	ENEMY_TYPE_YELLOW,
+	ENEMY_TYPE_GREEN,
+	ENEMY_TYPE_PURPLE,
+	ENEMY_TYPE_DRAGON_GOLDEN,
+	ENEMY_TYPE_DRAGON_BLOWN,
+	ENEMY_TYPE_SINGLEEYE_UP,
+	ENEMY_TYPE_SINGLEEYE_TILIT,
+	ENEMY_TYPE_THORN_SLEEP,
+	ENEMY_TYPE_THORN_BLUE,
+	ENEMY_TYPE_THORN_EYEBALL,
+	ENEMY_TYPE_FLYTHORN_MINI ,
+	ENEMY_TYPE_FLYTHORN_WHITE,
+	ENEMY_TYPE_BAT_GRAY,
+	ENEMY_TYPE_BAT_GOLDEN,
+	ENEMY_TYPE_BONE_BLOWN,
+	ENEMY_TYPE_BONE_GRAY,
+	ENEMY_TYPE_FIRE_GOLDEN,
+	ENEMY_TYPE_FIRE_SMALL
+}
+
+public enum EXPRESSION_TYPE
+{
+	/// <summary>
+	/// NONE is -1, so real expressions start at 0 and can index a table directly. A
+	/// default-initialised field is ANGRY, not NONE.
+	/// </summary>
+	NONE = -1,
+	ANGRY = 0,
+	CRY = 1,
+	DOUBT = 2,
+	LUST = 3,
+	SURPRISE = 4,
+	GLASSES_SCHOLARS = 5,
+	SHY = 6,
+	ENCOURAGE = 7
+}
+public enum FLAKE_MOVE_TYPE
+{
+	ROTATION_MOVE,
+	STRAIGHT_MOVE
+}
+public enum GAME_RUNNING_TYPE
+{
+	/// <summary>
+	/// Explicit values allow this state to be compared or stored as an int.
+	/// </summary>
+	GAME_LOADING = 0,
+	GAME_PREPARE = 1,
+	GAME_PLAYING = 2,
+	GAME_MAINMENU = 3,
+	GAME_OVER = 4
+}
+public enum GET_GIFT_TYPE
+{
+	GET_GIFT_SAVE_FIRST_TUTORIAL,
+	GET_GIFT_TEMPER,
+	GET_GIFT_BATTLE,
+	REAL_PAY
+}
+
+public enum GET_RANK_RESULT_TYPE
+{
+	GET_RANK_NONE = 0,
+	GET_CURRENT_RANK_FAILED,
+	GET_CURRENT_RANK_SUCCESS,
+	GET_BEST_RANK_FAILED,
+	GET_BEST_RANK_SUCCESS
+}
+
+public enum GIFT_TYPE
+{
+	NONE,
+	BP_RANK,
+	BATTLE_RANK,
+	BP_REACH_SCORE
+}
+
+public enum HIGH_SCORE_TYPE
+{
+	NONE,
+	HIGH_SCORE_BP,
+	HIGH_SCORE_BS
+}
+public enum INTERNET_CONNECTION_STATE
+{
+	CONNECTION_FAILED,
+	CONNECTION_SUCCESS,
+	CONNECTION_TIMEOUT,
+	CONNECTION_NONE
+}
+
+public enum ITEM_STATE_TYPE
+{
+	/// <summary>
+	/// ITEM_STATE_BASE is 0 and sits before APPEAR, so a new item starts in BASE until set.
+	/// </summary>
+	ITEM_STATE_BASE = 0,
+	ITEM_STATE_APPEAR = 1,
+	ITEM_STATE_IDLE = 2,
+	ITEM_STATE_BETRIGGER = 3,
+	ITEM_STATE_DISAPPEAR = 4,
+}
+public enum ITEM_TYPE
+{
+	ITEM_BASE =0,
+	ITEM_HEART = 1,
+	ITEM_BOMB = 2,
+	ITEM_SMALLMONEY = 3,
+	ITEM_ICE = 4,
+	/// <summary>
+	/// ITEM_NONE is 5, between real items, not at the end. Range checks like "value &lt; ITEM_NONE"
+	/// would exclude INVINCIBLE and LOCK.
+	/// </summary>
+	ITEM_NONE = 5,
+	ITEM_INVINCIBLE = 6,
+	ITEM_LOCK = 7
+}
+
+public enum LOADING_PANEL_TYPE
+{
+	LOADING_PANEL_NONE = 0,
+	LOADING_TOUCH_SCREEN_PANEL,
+	LOADING_REGESTER_PANEL,
+	LOADING_TUTORIAL_PANEL
+}
+
+public enum MAGMA_APPEAR_TRIGGER_TYPE
+{
+	PLAYER_SPEED,
+	BATTLE_HEIGHT_DIFFERENT_APPEAR,
+	BATTLE_HEIGHT_DIFFERENT_DROWNING,
+	BATTLE_HEIGHT_DIFFERENT_DISAPPEAR,
+	NONE,
+}
+
+///岩浆的状态类型
+public enum MAGMA_STATE_TYPE
+{
+	MAGMA_STATE_NONE = 0,
+	MAGMA_STATE_APPEAR,
+	MAGMA_STATE_DISAPPEAR,
+	MAGMA_STATE_SPREAD,
+	MAGMA_STATE_DROWN,
+	MAGMA_STATE_KILL
+}
+public enum MAIN_MENU_PAGE_TYPE
+{
+    ALL_PROPERTY_PAGE_TYPE,
+    COLLECT_PAGE_TYPE,
+    BUILD_WEAPON_PAGE_TYPE,
+	BATTLE_PAGE_TYPE,
+}
+
+public enum MESSAGE_TYPE
+{
+	/// <summary>
+	/// Each MSG value pairs with a state change; freeze and invincible each have a separate message
+	/// to undo them.
+	/// </summary>
+	MSG_HEALTH = 0,
+	MSG_BOMB = 1,
+	MSG_MONEY = 2 ,
+	MSG_ICE_FREEZE = 3,
+	MSG_ICE_REMOVE_FREEZE = 4,
+	MSG_INVINCIBLE = 5,
+	MSG_REMOVE_INVINCIBLE = 6
+}
+public enum MOVE_CONTROLLER_TYPE
+{
+	MOVE_CONTROLLER_TYPE_BUTTON,
+	MOVE_CONTROLLER_TYPE_WITHOUT_BUTTON
+}
+public enum MOVE_CONTROL_TYPE
+{
+	MOVE_NONE = 0,
+	MOVE_FREE,
+	MOVE_TARGET
+}
+
+public enum MUSIC_TYPE
+{
+	MUSIC_NONE = 0,
+	MUSIC_MAINMENU,
+	MUSIC_BEIJING_SCENE,
+	MUSIC_JIANGNAN_SCNEN,
+	MUSIC_INDOOR_SCNEN,
+	MUSIC_XIZANG_SCNEN,
+	MUSIC_GAMEOVER,
+	MUSIC_GAMEOVER_WIN,
+	MUSIC_GAMEOVER_LOSE,
+	MUSIC_ENEMYBOSS_ATMOSPHERE,
+	MUSIC_REGIST_AND_WAIT,
+	MUSIC_STORYANIM_1,
+}
+public enum MoveType
+{
+    TwoFunctionType,
+    SinFunctionType
+}
+
+public enum OBJECT_TYPE
+{
+	NONE = 0,
+	COIN,
+	JADE,
+	WEAPON,
+	DECORATE,
+	BASE_MATERIAL,
+	ADVANCE_MATERIAL,
+	ITEM,
+	FATIGUE_VALUE
+}
+public enum PARAGRAPH_TYPE
+{
+	NONE = 0,
+	LOW,
+	INTER,
+	HIGH
+}
+
+///玩家状态
+public enum PLAYER_STATE_TYPE
+{
+	/// <summary>
+	/// Explicit values 0 to 10. Their order is not the order of play.
+	/// </summary>
+	PLAYER_STATE_NONE = 0,
+	PLAYER_STATE_IDLE = 1,
+	PLAYER_STATE_BEATTACKED = 2,
+	PLAYER_STATE_ATTACK = 3,
+	PLAYER_STATE_RESPAWN = 4,
+	PLAYER_STATE_DIE = 5,
+	PLAYER_STATE_PREATTACK = 6,
+	PLAYER_STATE_WAITSHOT = 7,
+	PLAYER_STATE_SHOT = 8,
+	PLAYER_STATE_MAINMENU = 9,
+	PLAYER_STATE_PREPARE = 10
+}
+
+public enum PRINCESS_TYPE
+{
+	/// <summary>
+	/// Starts at 1, so a zero-initialised field is not a valid princess. PRINCESS_TYPE_NONE follows
+	/// PIG and is 13.
+	/// </summary>
+	PRINCESS_TYPE_RAT = 1,
+	PRINCESS_TYPE_OX = 2,
+	PRINCESS_TYPE_TIGER,
+	PRINCESS_TYPE_RABBIT,
+	PRINCESS_TYPE_DRAGON,
+	PRINCESS_TYPE_SNAKE,
+	PRINCESS_TYPE_HORSE,
+	PRINCESS_TYPE_GOAT,
+	PRINCESS_TYPE_MONKEY,
+	PRINCESS_TYPE_ROOSTER,
+	PRINCESS_TYPE_DOG,
+	PRINCESS_TYPE_PIG,
+	PRINCESS_TYPE_NONE
+}
