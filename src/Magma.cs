@@ -72,6 +72,7 @@ public class Magma : MonoBehaviour
 		}
 
 		m_diePositionToPlayer = transform.position.y + 840f;
+		MagmaSpeedCalculate();
 		CompareSpeedLogic();
 		
 		m_state.ProcessLogic();

@@ -13,7 +13,7 @@ public class WeaponStaticData
 	static WeaponStaticData m_pIns;
 	
 	/// <summary>
-	/// This holds one entry per WEAPON_TYPE added in Init, and WEAPON_TYPE_NONE is never a key. The
+	/// This holds one entry per WEAPON_TYPE added in Init, and WEAPON_TYPE_NONE_NONE is never a key. The
 	/// field is public and mutable, so an entry added or removed here changes what every
 	/// GetSingleton caller sees.
 	/// </summary>
@@ -39,16 +39,16 @@ public class WeaponStaticData
 	}
 	
 	/// <summary>
-	/// WEAPON_TYPE_NONE is checked first so that it returns null instead of reaching the dictionary
+	/// WEAPON_TYPE_NONE_NONE is checked first so that it returns null instead of reaching the dictionary
 	/// indexer.
 	/// </summary>
 	public WeaponPropertyInfo GetWeaponPropertyInfo (WEAPON_TYPE weapon_type)
 	{
-		if (weapon_type == WEAPON_TYPE.WEAPON_TYPE_NONE) {
+		if (weapon_type == WEAPON_TYPE.WEAPON_TYPE_NONE_NONE) {
 			return null;	
 		}
 		// The indexer throws KeyNotFoundException for any type that Init did not add. Only
-		// WEAPON_TYPE_NONE gets null. The caller receives the stored object itself, so any change
+		// WEAPON_TYPE_NONE_NONE gets null. The caller receives the stored object itself, so any change
 		// it makes is seen by every later lookup.
 		return m_weaponMap [weapon_type];
 	}
