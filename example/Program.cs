@@ -24,7 +24,7 @@ public static class Program
             if (IsActive(obj))
             {
                 UIButton button = obj.GetComponent<UIButton>();
-                string shielded = button != null && !button.controlIsEnabled ? " shielded" : string.Empty;
+                string shielded = button != null && button.m_bShielded ? " shielded" : string.Empty;
                 Console.WriteLine("  " + obj.name + " " + obj.transform.position + shielded);
             }
         }

@@ -36,7 +36,7 @@ public class UIController_MainMenu : MonoBehaviour
     {
         foreach (UIButton button in m_IABButtons)
         {
-            button.controlIsEnabled = !bShielded;
+            button.m_bShielded = bShielded;
         }
     }
 

@@ -9,10 +9,10 @@ public class BillingTests
 
     static bool Shielded()
     {
-        bool bShielded = !UIController_MainMenu.m_pIns.m_IABButtons[0].controlIsEnabled;
+        bool bShielded = UIController_MainMenu.m_pIns.m_IABButtons[0].m_bShielded;
         foreach (UIButton button in UIController_MainMenu.m_pIns.m_IABButtons)
         {
-            Assert.Equal(bShielded, !button.controlIsEnabled);
+            Assert.Equal(bShielded, button.m_bShielded);
         }
         return bShielded;
     }

@@ -10,7 +10,7 @@ public class SpriteText : MonoBehaviour
 
 public class UIButton : MonoBehaviour
 {
-    public bool controlIsEnabled = true;
+    public bool m_bShielded = false;
 }
 
 public class UIPanelManager : MonoBehaviour
