@@ -18,11 +18,6 @@ namespace UnityEngine
             return gameObject.GetComponent<T>();
         }
 
-        public void SendMessage(string methodName)
-        {
-            gameObject.SendMessage(methodName);
-        }
-
         public void SendMessage(string methodName, SendMessageOptions options)
         {
             gameObject.SendMessage(methodName, options);

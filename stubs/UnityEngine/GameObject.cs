@@ -67,11 +67,6 @@ namespace UnityEngine
             return component;
         }
 
-        public void SendMessage(string methodName)
-        {
-            SendMessage(methodName, SendMessageOptions.RequireReceiver);
-        }
-
         public void SendMessage(string methodName, SendMessageOptions options)
         {
             bool bReceived = false;
