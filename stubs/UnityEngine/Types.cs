@@ -110,11 +110,9 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public bool loop;
-        public bool isPlaying;
 
         public void Play()
         {
-            isPlaying = true;
             Debug.Log("Play " + clip.name);
         }
     }
