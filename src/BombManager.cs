@@ -371,6 +371,7 @@ public class BombManager : MonoBehaviour
             if (m_aliveBombsList[i] == null)
             {
                 m_aliveBombsList.Remove(m_aliveBombsList[i]);
+                i--;
             }
         }
     }

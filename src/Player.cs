@@ -9,7 +9,7 @@ public class Player : MonoBehaviour
 	public SpeedManager m_speedManager = new SpeedManager();
 	public WeaponManager m_weaponManager;
 
-	// 动作中原本的 Sprite, 换装时被替换
+	// 动作中当前的 Sprite, 换装时被替换为新的
 	public Sprite[] m_oldSpritesClothIdle;
 	public Sprite[] m_oldSpritesClothAttack;
 	public Sprite[] m_oldSpritesClothRespawn;

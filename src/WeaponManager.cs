@@ -86,11 +86,11 @@ public class WeaponManager
             {
                 // Each cloth sprite set only replaces sprites in clips whose name matches the
                 // given name, so idle sprites never leak into the attack clips.
-                ChangeSprite(m_curWeaponCloth.m_spriteIdle, m_playerScript.m_oldSpritesClothIdle, "Idle");
-                ChangeSprite(m_curWeaponCloth.m_spriteAttack, m_playerScript.m_oldSpritesClothAttack, "Attack");
-                ChangeSprite(m_curWeaponCloth.m_spriteRespawn, m_playerScript.m_oldSpritesClothRespawn, "Respawn");
-                ChangeSprite(m_curWeaponCloth.m_spriteMainMenu, m_playerScript.m_oldSpritesClothMainMenu, "MainMenu");
-                ChangeSprite(m_curWeaponCloth.m_spritePrepare, m_playerScript.m_oldSpritesClothPrepare, "WaitShot");
+                ChangeSprite(m_curWeaponCloth.m_spriteIdle, ref m_playerScript.m_oldSpritesClothIdle, "Idle");
+                ChangeSprite(m_curWeaponCloth.m_spriteAttack, ref m_playerScript.m_oldSpritesClothAttack, "Attack");
+                ChangeSprite(m_curWeaponCloth.m_spriteRespawn, ref m_playerScript.m_oldSpritesClothRespawn, "Respawn");
+                ChangeSprite(m_curWeaponCloth.m_spriteMainMenu, ref m_playerScript.m_oldSpritesClothMainMenu, "MainMenu");
+                ChangeSprite(m_curWeaponCloth.m_spritePrepare, ref m_playerScript.m_oldSpritesClothPrepare, "WaitShot");
             }
         }
         else if (weaponNormalType == WEAPON_NORMAL_TYPE.WEAPON_TYPE_SHOES)
@@ -99,18 +99,18 @@ public class WeaponManager
             {
                 // The headwear and sword each swap a single sprite in every copied clip, not only
                 // in one named clip.
-                ChangeSprite(m_curWeaponHead.m_sprite, m_playerScript.m_oldSpriteShoes);
+                ChangeSprite(m_curWeaponHead.m_sprite, ref m_playerScript.m_oldSpriteShoes);
             }
         }
         else if (weaponNormalType == WEAPON_NORMAL_TYPE.WEAPON_TYPE_SWORD)
         {
             if (m_curWeaponSword != null)
             {
-                ChangeSprite(m_curWeaponSword.m_sprite, m_playerScript.m_oldSpriteSword);
+                ChangeSprite(m_curWeaponSword.m_sprite, ref m_playerScript.m_oldSpriteSword);
             }
         }
     }
-    void ChangeSprite(Sprite newChangeprite, Sprite oldSprite)
+    void ChangeSprite(Sprite newChangeprite, ref Sprite oldSprite)
     {
         // A null new sprite returns before StopAll, so the current animation keeps playing.
         if (newChangeprite == null)
@@ -128,6 +128,7 @@ public class WeaponManager
         {
             ReplaceSpritesInClip(m_copyClips[i], src, dest);
         }
+        oldSprite = newChangeprite;
         //启动动作管理器
         SpriteAnimationUtility.SetAnimationClips(m_spriteAnimation, m_copyClips);
         //重置动作
@@ -170,7 +171,7 @@ public class WeaponManager
     /// <summary>
     /// Replaces sprites only in clips named by clipName.
     /// </summary>
-    void ChangeSprite(Sprite[] newChangeprite, Sprite[] oldSprite, string clipName)
+    void ChangeSprite(Sprite[] newChangeprite, ref Sprite[] oldSprite, string clipName)
     {
         if (newChangeprite == null)
         {
@@ -194,6 +195,7 @@ public class WeaponManager
                 continue;
             }
         }
+        oldSprite = newChangeprite;
         //启动动作管理器
         SpriteAnimationUtility.SetAnimationClips(m_spriteAnimation, m_copyClips);
         //重置动作

@@ -679,6 +679,10 @@ public class WeaponStaticData
 		{
 			typeName = "Supreme Emperor";
 		}
+		else if(weaponType == WEAPON_TYPE.WEAPON_TYPE_SWORD_COLLECT_13)
+		{
+			typeName = "Sword Collect 13";
+		}
 		else if(weaponType == WEAPON_TYPE.WEAPON_TYPE_SHOES_COLLECT_1)
 		{
 			typeName = "Bamboo ranger's shoes";

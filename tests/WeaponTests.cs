@@ -15,6 +15,7 @@ public class WeaponTests
         Assert.Equal(30f, info.m_weaponDataMap[WEAPON_PROPERTY_TYPE.WEAPON_PROPERTY_TYPE_ADD_STRENGTH]);
         Assert.Null(WeaponStaticData.GetSingleton().GetWeaponPropertyInfo(WEAPON_TYPE.WEAPON_TYPE_NONE_NONE));
         Assert.Equal("City Detective's coat", WeaponStaticData.GetSingleton().GetCollectAppearanceNameType(WEAPON_TYPE.WEAPON_TYPE_CLOTH_COLLECT_2));
+        Assert.Equal("Sword Collect 13", WeaponStaticData.GetSingleton().GetCollectAppearanceNameType(WEAPON_TYPE.WEAPON_TYPE_SWORD_COLLECT_13));
     }
 
     [Fact]
@@ -60,7 +61,10 @@ public class WeaponTests
         SpriteAnimation spriteAnimation = Player.m_pIns.GetComponent<SpriteAnimation>();
         SpriteAnimationClip[] originals = spriteAnimation.m_clips;
         WeaponManager weaponManager = Player.m_pIns.m_weaponManager;
+        Sprite oldSpriteShoes = Player.m_pIns.m_oldSpriteShoes;
+        Sprite oldSpriteSword = Player.m_pIns.m_oldSpriteSword;
 
+        weaponManager.ChangeWeapon(WEAPON_TYPE.WEAPON_TYPE_CLOTH_COLLECT_1);
         weaponManager.ChangeWeapon(WEAPON_TYPE.WEAPON_TYPE_CLOSE_Lv3);
 
         WeaponCloth cloth = weaponManager.m_curWeaponCloth;
@@ -72,11 +76,13 @@ public class WeaponTests
         {
             Assert.Equal(originals[i].name, clips[i].name);
             Assert.Equal(expected[i], Array.ConvertAll(clips[i].root.keyFrames, frame => frame.sprite));
-            Assert.Same(Player.m_pIns.m_oldSpriteShoes, clips[i].subComponents[0].keyFrames[0].sprite);
+            Assert.Same(oldSpriteShoes, clips[i].subComponents[0].keyFrames[0].sprite);
             Assert.NotSame(expected[i][0], originals[i].root.keyFrames[0].sprite);
         }
 
+        weaponManager.ChangeWeapon(WEAPON_TYPE.WEAPON_TYPE_SWORD_Lv2);
         weaponManager.ChangeWeapon(WEAPON_TYPE.WEAPON_TYPE_SWORD_COLLECT_4);
+        weaponManager.ChangeWeapon(WEAPON_TYPE.WEAPON_TYPE_SHOES_Lv1);
         weaponManager.ChangeWeapon(WEAPON_TYPE.WEAPON_TYPE_SHOES_Lv5);
         weaponManager.ChangeWeapon(WEAPON_TYPE.WEAPON_TYPE_ROCKET_Lv1);
 
@@ -87,8 +93,8 @@ public class WeaponTests
         }
         foreach (SpriteAnimationClip clip in originals)
         {
-            Assert.Same(Player.m_pIns.m_oldSpriteShoes, clip.subComponents[0].keyFrames[0].sprite);
-            Assert.Same(Player.m_pIns.m_oldSpriteSword, clip.subComponents[1].keyFrames[0].sprite);
+            Assert.Same(oldSpriteShoes, clip.subComponents[0].keyFrames[0].sprite);
+            Assert.Same(oldSpriteSword, clip.subComponents[1].keyFrames[0].sprite);
         }
     }
 }
